@@ -49,6 +49,14 @@ public abstract class GameTest : IDisposable
 		Run ("frames " + (int)(seconds / Engine.frameTime));
 	}
 
+	/// <summary>The same flight event, raised count times, a frame each.</summary>
+	protected static void Raise (string flightEvent, int count)
+	{
+		for (int i = 0; i < count; i++) {
+			Run (flightEvent);
+		}
+	}
+
 	/// <summary>From the main menu into a story round, closing the tutorial that level 1 opens.</summary>
 	protected static void PlayStory ()
 	{

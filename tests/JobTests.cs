@@ -194,13 +194,14 @@ public class JobTests : GameTest
 	}
 
 	[Fact]
-	public void CoinShopShowsThePacksAndHomeReturnsToTheShopItCameFrom ()
+	public void CoinShopShowsThePacksAndHomeReturnsToTheMenuItCameFrom ()
 	{
 		Start ();
-		Run ("MainMenuGUI.OnShopButtonClick");
-		Run ("MainMenuGUI.OnCoinsShopButtonClick shop");
+		Run ("MainMenuGUI.OnCoinsShopButtonClick main");
 		CoinsGUI coins = GUIManager.instance.coinshopGUI;
 		Assert.True (coins.isActiveAndEnabled);
+		Assert.False (MainMenuGUI.instance.isActiveAndEnabled);
+		Assert.False (Plane.instance.gameObject.activeSelf);
 		Run ("store SetShopCoinsData 100 250 600 1500 4000");
 		Run ("store SetShopCoinsCostData $0.99 $1.99 $3.99 $7.99 $14.99");
 		Run ("store DisplayTitleNoAds");
@@ -209,8 +210,8 @@ public class JobTests : GameTest
 		Assert.True (coins.TitleNoAdsButton.interactable);
 		Run ("CoinsGUI.onHomeButtonClick");
 		Assert.False (coins.isActiveAndEnabled);
-		Assert.True (GUIManager.instance.shopGUI.isActiveAndEnabled);
-		Assert.False (MainMenuGUI.instance.isActiveAndEnabled);
+		Assert.True (MainMenuGUI.instance.isActiveAndEnabled);
+		Assert.True (Plane.instance.gameObject.activeSelf);
 	}
 
 	[Fact]

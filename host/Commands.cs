@@ -51,6 +51,9 @@ public static class Commands
 	{
 		MissionManager missions = MissionManager.instance;
 		bool flying = GameManager.instance.gameState == GameManager.GameState.game && Time.timeScale > 0;
+		if (Array.IndexOf (new[] { "powerup", "coin", "evade", "flare-hit", "crash" }, words [0]) >= 0 && !flying) {
+			return "no plane is flying";
+		}
 		switch (words [0]) {
 		case "back":
 			Engine.PressKey (KeyCode.Escape);
@@ -59,40 +62,36 @@ public static class Commands
 			Engine.Focus (words.Length > 1 && words [1] == "back");
 			return null;
 		case "frames":
-			for (int i = words.Length > 1 ? int.Parse (words [1]) : 1; i > 0 && !Engine.quit; i--) {
+			int frames = 1;
+			if (words.Length > 1 && !int.TryParse (words [1], out frames)) {
+				return "frames takes a number";
+			}
+			for (; frames > 0 && !Engine.quit; frames--) {
 				Engine.Frame ();
 			}
 			return null;
 		case "show":
 			return Show ();
 		case "store":
-			return Send (GUIManager.instance.coinshopGUI, words.Skip (1).ToArray (), true);
+			return Send (GUIManager.instance.coinshopGUI, words.Skip (1).ToArray ());
+		case "powerup":
+			missions.powersCollected++;
+			return null;
+		case "coin":
+			missions.coinPointsCollected++;
+			ScoreHandler.instance.increaseSpecialPoints (1);
+			return null;
+		case "evade":
+			missions.missilesDestroyed++;
+			return null;
+		case "flare-hit":
+			missions.missilesDestroyByFlares++;
+			return null;
+		case "crash":
+			GameManager.instance.GameOver ();
+			return null;
 		}
-		if (!words [0].Contains ('.')) {
-			if (!flying) {
-				return Array.IndexOf (new[] { "powerup", "coin", "evade", "flare-hit", "crash" }, words [0]) < 0 ? "unknown command: " + words [0] + "\n" + Help : "no plane is flying";
-			}
-			switch (words [0]) {
-			case "powerup":
-				missions.powersCollected++;
-				return null;
-			case "coin":
-				missions.coinPointsCollected++;
-				ScoreHandler.instance.increaseSpecialPoints (1);
-				return null;
-			case "evade":
-				missions.missilesDestroyed++;
-				return null;
-			case "flare-hit":
-				missions.missilesDestroyByFlares++;
-				return null;
-			case "crash":
-				GameManager.instance.GameOver ();
-				return null;
-			}
-			return "unknown command: " + words [0] + "\n" + Help;
-		}
-		return Tap (words);
+		return words [0].Contains ('.') ? Tap (words) : "unknown command: " + words [0] + "\n" + Help;
 	}
 
 	/// <summary>A tap on a button whose handler is Screen.Method; a hidden screen's buttons cannot be tapped.</summary>
@@ -113,18 +112,18 @@ public static class Commands
 		if (buttons.TryGetValue (words [0], out Func<Component> button) && (!button ().gameObject.activeInHierarchy || (button () as Button)?.interactable == false)) {
 			return button ().gameObject.name + " is hidden or disabled: it cannot be tapped";
 		}
-		return Send (screen, new[] { handler [1] }.Concat (words.Skip (1)).ToArray (), false);
+		return Send (screen, new[] { handler [1] }.Concat (words.Skip (1)).ToArray ());
 	}
 
 	/// <summary>Calls a public method with its arguments, converted to the types it takes.</summary>
-	static string Send (MonoBehaviour target, string[] words, bool anyArguments)
+	static string Send (MonoBehaviour target, string[] words)
 	{
 		MethodInfo method = words.Length == 0 ? null : target.GetType ().GetMethod (words [0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
 		if (method == null) {
 			return "no such handler: " + target.GetType ().Name + "." + (words.Length == 0 ? string.Empty : words [0]);
 		}
 		ParameterInfo[] parameters = method.GetParameters ();
-		if (parameters.Length != words.Length - 1 || (!anyArguments && parameters.Length > 1)) {
+		if (parameters.Length != words.Length - 1) {
 			return method.Name + " takes " + parameters.Length + " argument(s)";
 		}
 		object[] args = new object[parameters.Length];

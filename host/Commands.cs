@@ -46,7 +46,8 @@ public static class Commands
 		return Status ();
 	}
 
-	/// <summary>Does the command; returns why it was refused, or null.</summary>
+	/// <summary>Does the command; returns what to print in place of the status (a refusal, or what show
+	/// shows), or null.</summary>
 	static string Do (string[] words)
 	{
 		MissionManager missions = MissionManager.instance;

@@ -110,8 +110,9 @@ public static class Commands
 		if (!showing) {
 			return handler [0] + " is not showing: its buttons cannot be tapped";
 		}
-		if (buttons.TryGetValue (words [0], out Func<Component> button) && (!button ().gameObject.activeInHierarchy || (button () as Button)?.interactable == false)) {
-			return button ().gameObject.name + " is hidden or disabled: it cannot be tapped";
+		Component button = buttons.TryGetValue (words [0], out Func<Component> find) ? find () : null;
+		if (button != null && (!button.gameObject.activeInHierarchy || (button as Button)?.interactable == false)) {
+			return button.gameObject.name + " is hidden or disabled: it cannot be tapped";
 		}
 		return Send (screen, new[] { handler [1] }.Concat (words.Skip (1)).ToArray ());
 	}
@@ -144,10 +145,16 @@ public static class Commands
 		return new MonoBehaviour[] { gui.mainMenuGUI, gui.shopGUI, BuyPowerUps.instance, gui.preGameGUI, gui.coinshopGUI, gui.inGameGUI, gui.pauseGUI, gui.gameOverGUI, gui.tutorialGUI };
 	}
 
+	/// <summary>The screens showing; the power-up shop shares the shop's object.</summary>
+	static IEnumerable<MonoBehaviour> Showing ()
+	{
+		return Screens ().Where (s => s.isActiveAndEnabled && s.GetType () != typeof (BuyPowerUps));
+	}
+
 	/// <summary>The game state, the time scale, the screens showing and what the code printed.</summary>
 	public static string Status ()
 	{
-		IEnumerable<string> showing = Screens ().Where (s => s.isActiveAndEnabled && s.GetType () != typeof (BuyPowerUps)).Select (s => s.gameObject.name);
+		IEnumerable<string> showing = Showing ().Select (s => s.gameObject.name);
 		string status = "[" + GameManager.instance.gameState + " | time " + Time.timeScale + " | " + string.Join (", ", showing) + "]\n";
 		foreach (string line in Engine.TakeLog ()) {
 			status += "  " + line + "\n";
@@ -160,7 +167,7 @@ public static class Commands
 	static string Show ()
 	{
 		string shown = string.Empty;
-		foreach (MonoBehaviour screen in Screens ().Where (s => s.isActiveAndEnabled && s.GetType () != typeof (BuyPowerUps))) {
+		foreach (MonoBehaviour screen in Showing ()) {
 			shown += screen.gameObject.name + "\n";
 			foreach (GameObject part in Engine.objects.Where (o => o.activeInHierarchy && Under (o.transform, screen.transform))) {
 				Text text = part.GetComponent<Text> ();

@@ -18,7 +18,6 @@ public class GameManager : MonoBehaviour {
 
 	void Awake () {
 		instance = this;
-		gameState = GameState.intro;
 		ads = PlayerPrefs.GetString ("ads", "false");
 	}
 

@@ -127,7 +127,6 @@ public static class Scene
 		inGame.plusText = Label (hud, "Plus");
 		inGame.levelbg = Picture (hud, "LevelBackground");
 		inGame.currentLevel = Label (hud, "Level");
-		inGame.Obj1Text = Label (hud, "Objective");
 		inGame.pauseButton = Press (hud, "Pause", "||");
 		inGame.TutorialScreen = tutorialScreen;
 		player.FlareButton = Press (hud, "Flare", string.Empty);
@@ -135,6 +134,7 @@ public static class Scene
 		Text notice = Label (hud, "ObjectiveComplete");
 		notice.color = new Color (1, 0.85f, 0.2f, 1);
 		notice.gameObject.AddComponent<ObjectiveCompleteText> ();
+		inGame.Obj1Text = notice;
 
 		GameObject pauseScreen = Child (canvas, "Pause");
 		PauseGUI pause = pauseScreen.AddComponent<PauseGUI> ();
@@ -190,6 +190,7 @@ public static class Scene
 		tutorial.pages = new List<GameObject> ();
 		for (int i = 0; i < 3; i++) {
 			tutorial.pages.Add (Label (tutorialScreen, "Page" + (i + 1), "Tutorial page " + (i + 1)).gameObject);
+			tutorial.pages [i].SetActive (i == 0);
 		}
 
 		gui.mainMenuGUI = main;

@@ -43,6 +43,7 @@ public class GameManager : MonoBehaviour {
 			InGameGUI.instance.ResetMissionBools ();
 		}
 		GUIManager.instance.ShowInGameGUI ();
+		InGameGUI.instance.resetObj1Text ();
 		// The HUD checks this level's objectives, which a win since its last showing has raised.
 		InGameGUI.instance.GetPlayerLevel ();
 		Plane.instance.gameObject.SetActive (true);

@@ -58,7 +58,13 @@ public class JobTests : GameTest
 		Assert.Equal (" Objective complete: time survived", notice.text);
 		Assert.Equal ("00:10", InGameGUI.instance.scoreText.text);
 		Assert.Equal ("Level 1", InGameGUI.instance.currentLevel.text);
-		Assert.DoesNotContain ("Obj 1 Completed", Run ("frames 24"));
+		Run ("crash");
+		Run ("GameOverGUI.OnPlayButtonClick");
+		Run ("PreGameGUI.OnPlayButtonClick");
+		Assert.False (notice.enabled);
+		Raise ("powerup", 3);
+		Assert.True (notice.enabled);
+		Assert.DoesNotContain ("Obj 2 Completed", Run ("frames 24"));
 		Assert.False (notice.enabled);
 	}
 

@@ -123,6 +123,8 @@ public class BuyPowerUps : MonoBehaviour
 
 				// GetShieldIndex reads PlayerPrefs, so a saved index outside 0 to 4 will throw
 				// here.
+				// The dots go first: they set the fully upgraded flag read below.
+				SetupShieldUpgradeImages ();
 				if (MissionManager.instance.playerLevel >= shieldUpgradesUnlocksAtLevel [GetShieldIndex ()]) {
 						MissionManager.instance.shieldUnlocked = true;
 						shield.GetComponentInChildren<Text> ().color = new Color (109 / 255f, 212 / 255f, 78 / 255f, 1);
@@ -130,9 +132,6 @@ public class BuyPowerUps : MonoBehaviour
 						multiplierShieldText.text = speedBoosterTimerIncreUpgradeIconsImage [GetShieldIndex ()] + LocalizationManager.ShopShieldTimeTextString;
 						coinImageShield.gameObject.SetActive (true);
 						unlockShieldText.text = shieldCost [shieldIndex].ToString ();
-						// shieldCompletelyUpgraded is set only by SetupShieldUpgradeImages, and
-						// that runs after this check. On the first pass after loading the maxed
-						// state therefore still shows as buyable, and later calls show it as done.
 						if (shieldCompletelyUpgraded) {
 								shield.interactable = false;
 								coinImageShield.gameObject.SetActive (false);
@@ -150,11 +149,12 @@ public class BuyPowerUps : MonoBehaviour
 						unlockShieldText.text = LocalizationManager.ShopTopGreyUnlockTextString + shieldUpgradesUnlocksAtLevel [GetShieldIndex ()];
 				}
 
+				SetupBoosterUpgradeImages ();
 				if (MissionManager.instance.playerLevel >= boosterUpgradeUnlocksAtLevel [GetBoosterIndex ()]) {
 						MissionManager.instance.boosterUnlocked = true;
 						booster.GetComponentInChildren<Text> ().color = new Color (109 / 255f, 212 / 255f, 78 / 255f, 1);
 						booster.GetComponentInChildren<Text> ().text = LocalizationManager.ShopBoostUpgradeTextString;
-						multiplierBoosterText.text = speedBoosterTimerIncreUpgradeIconsImage [GetBoosterIndex ()] + LocalizationManager.ShopShieldTimeTextString;
+						multiplierBoosterText.text = speedBoosterTimerIncreUpgradeIconsImage [GetBoosterIndex ()] + LocalizationManager.ShopBoostTimeTextString;
 						coinImageBooster.gameObject.SetActive (true);
 						unlockBoosterText.text = boosterCost [boosterIndex].ToString ();
 						if (boosterCompletelyUpgraded) {
@@ -169,12 +169,10 @@ public class BuyPowerUps : MonoBehaviour
 						booster.interactable = false;
 						booster.GetComponentInChildren<Text> ().color = new Color (1, 1, 1, 1);
 						booster.GetComponentInChildren<Text> ().text = LocalizationManager.ShopRightLockedString;
-						multiplierBoosterText.text = speedBoosterTimerIncreUpgradeIconsImage [GetBoosterIndex ()] + LocalizationManager.ShopShieldTimeTextString;
+						multiplierBoosterText.text = speedBoosterTimerIncreUpgradeIconsImage [GetBoosterIndex ()] + LocalizationManager.ShopBoostTimeTextString;
 						coinImageBooster.gameObject.SetActive (false);
 						unlockBoosterText.text = LocalizationManager.ShopTopGreyUnlockTextString + boosterUpgradeUnlocksAtLevel [GetBoosterIndex ()];
 				}
-				SetupShieldUpgradeImages ();
-				SetupBoosterUpgradeImages ();
 		}
 
 
@@ -394,13 +392,13 @@ public class BuyPowerUps : MonoBehaviour
 
 								Debug.Log ("SI " + shieldIndex);
 								if (shieldIndex >= 5) {
-										multiplierShieldText.text = speedBoosterTimerIncreUpgradeIconsImage [shieldIndex - 1] + LocalizationManager.ShopBoostTimeTextString;
+										multiplierShieldText.text = speedBoosterTimerIncreUpgradeIconsImage [shieldIndex - 1] + LocalizationManager.ShopShieldTimeTextString;
 										shield.interactable = false;
 										shield.gameObject.SetActive (false);
 										coinImageShield.gameObject.SetActive (false);
 										unlockShieldText.text = string.Empty;
 								} else {
-										multiplierShieldText.text = speedBoosterTimerIncreUpgradeIconsImage [shieldIndex] + LocalizationManager.ShopBoostTimeTextString;
+										multiplierShieldText.text = speedBoosterTimerIncreUpgradeIconsImage [shieldIndex] + LocalizationManager.ShopShieldTimeTextString;
 										unlockShieldText.text = shieldCost [shieldIndex].ToString ();
 								}
 								// Storing 4 instead of 5 keeps later reads of every per-step list

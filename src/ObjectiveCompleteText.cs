@@ -33,10 +33,10 @@ public class ObjectiveCompleteText : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each call starts another fade without stopping the earlier one, so overlapping fades all
-	/// write the colour and the first to end hides the text.
+	/// Each call stops the earlier fade and starts its own, so a new notice gets its full time.
 	/// </summary>
 	public void Show(string value){
+		StopAllCoroutines ();
 		text.enabled = true;
 		text.text = " " + value;
 		// Restores full alpha, because an earlier fade leaves the colour transparent.

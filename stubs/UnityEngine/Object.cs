@@ -57,6 +57,11 @@ namespace UnityEngine
 		{
 			coroutines.RemoveAll (coroutine => coroutine.routine == routine);
 		}
+
+		public void StopAllCoroutines ()
+		{
+			coroutines.Clear ();
+		}
 	}
 
 	public class Coroutine

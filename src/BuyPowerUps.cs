@@ -302,7 +302,7 @@ public class BuyPowerUps : MonoBehaviour
 				// Red means unaffordable. At equal points and cost it still shows red, even though
 				// a buy at exactly that cost goes through.
 				if (flareCost >= ScoreHandler.instance.specialPoints) {
-						flare.GetComponentInChildren<Text> ().color = new Color (255 / 255f, 0 / 255f, 0 / 255f, 1);
+						flare.GetComponentInChildren<Text> ().color = Color.red;
 				} else {
 						flare.GetComponentInChildren<Text> ().color = new Color (109 / 255f, 212 / 255f, 78 / 255f, 1);
 				}
@@ -311,7 +311,7 @@ public class BuyPowerUps : MonoBehaviour
 		void UpdateShieldTextColor ()
 		{
 				if (shieldCost [shieldIndex] >= ScoreHandler.instance.specialPoints) {
-						shield.GetComponentInChildren<Text> ().color = new Color (255 / 255f, 0 / 255f, 0 / 255f, 1);
+						shield.GetComponentInChildren<Text> ().color = Color.red;
 				} else {
 						shield.GetComponentInChildren<Text> ().color = new Color (109 / 255f, 212 / 255f, 78 / 255f, 1);
 				}
@@ -320,7 +320,7 @@ public class BuyPowerUps : MonoBehaviour
 		void UpdateBoosterTextColor ()
 		{
 				if (boosterCost [boosterIndex] >= ScoreHandler.instance.specialPoints) {
-						booster.GetComponentInChildren<Text> ().color = new Color (255 / 255f, 0 / 255f, 0 / 255f, 1);
+						booster.GetComponentInChildren<Text> ().color = Color.red;
 				} else {
 						booster.GetComponentInChildren<Text> ().color = new Color (109 / 255f, 212 / 255f, 78 / 255f, 1);
 				}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using PlayerPrefs = UnityEngine.PlayerPrefs;
 using UnityEngine.UI;
 
 /// <summary>

@@ -169,9 +169,7 @@ public class MainMenuGUI : MonoBehaviour {
 	/// </summary>
 	public void OnRateButtonClick(){
 		SoundsManager.instance.PlayMenuButtonSound ();
-		string url = string.Empty;
-		url = androidAppStoreUrl;
-		Application.OpenURL(url);
+		Application.OpenURL(androidAppStoreUrl);
 	}
 
 	public void OnLeaderboardButtonClick(){

@@ -277,9 +277,9 @@ public class BuyPowerUps : MonoBehaviour
 				return shieldIndex;
 		}
 
-		void SetShieldIndex (int smul)
+		void SetShieldIndex (int index)
 		{
-				PlayerPrefs.SetInt ("shieldIndex", smul);
+				PlayerPrefs.SetInt ("shieldIndex", index);
 				shieldIndex = GetShieldIndex ();
 		}
 
@@ -291,9 +291,9 @@ public class BuyPowerUps : MonoBehaviour
 				return boosterIndex;
 		}
 
-		void SetBoosterIndex (int bmul)
+		void SetBoosterIndex (int index)
 		{
-				PlayerPrefs.SetInt ("boosterIndex", bmul);
+				PlayerPrefs.SetInt ("boosterIndex", index);
 				boosterIndex = GetBoosterIndex ();
 		}
 

@@ -34,21 +34,21 @@ public class CoinsGUI : MonoBehaviour
 		// in landscape, keeps the default layout positions.
 		if ((Screen.width == 1125) && (Screen.height == 2436))
 		{
-			Vector2 pos = specialPointsText.rectTransform.anchoredPosition;
-			pos.y = -50f;
-			specialPointsText.rectTransform.anchoredPosition = pos;
+			Vector2 specialPointsTextTemp = specialPointsText.rectTransform.anchoredPosition;
+			specialPointsTextTemp.y = -50f;
+			specialPointsText.rectTransform.anchoredPosition = specialPointsTextTemp;
 
-			Vector2 pos1 = coinImage.rectTransform.anchoredPosition;
-			pos1.y = -40f;
-			coinImage.rectTransform.anchoredPosition = pos1;
+			Vector2 coinImageTemp = coinImage.rectTransform.anchoredPosition;
+			coinImageTemp.y = -40f;
+			coinImage.rectTransform.anchoredPosition = coinImageTemp;
 
-			Vector2 pos2 = backButton.GetComponent<RectTransform>().anchoredPosition;
-			pos2.y = -38.5f;
-			backButton.GetComponent<RectTransform>().anchoredPosition = pos2;
+			Vector2 backButtonTemp = backButton.GetComponent<RectTransform>().anchoredPosition;
+			backButtonTemp.y = -38.5f;
+			backButton.GetComponent<RectTransform>().anchoredPosition = backButtonTemp;
 
-			Vector2 pos3 = panelbackButton.GetComponent<RectTransform>().anchoredPosition;
-			pos3.y = -38.5f;
-			panelbackButton.GetComponent<RectTransform>().anchoredPosition = pos3;
+			Vector2 panelbackButtonTemp = panelbackButton.GetComponent<RectTransform>().anchoredPosition;
+			panelbackButtonTemp.y = -38.5f;
+			panelbackButton.GetComponent<RectTransform>().anchoredPosition = panelbackButtonTemp;
 
 		}
 	}

@@ -54,7 +54,7 @@ public class GameOverGUI : MonoBehaviour {
 		NewItemsUnlockedBG.gameObject.SetActive(false);
 		freeCoinsText.gameObject.SetActive(true);
 		shopNotifier.SetActive(false);
-		// A single space clears the previous reward text until RewardARandomGift fills it.
+		// A single space clears the previous reward text until RewardGemBonus fills it.
 		rewardText.text = " ";
 		CheckWin ();
 		DisplayTitleNoAds ();
@@ -108,10 +108,10 @@ public class GameOverGUI : MonoBehaviour {
 		}
 
 		// The gem bonus is granted on every call, whatever the outcome.
-		RewardARandomGift ();
+		RewardGemBonus ();
 	}
 
-	private void RewardARandomGift(){
+	private void RewardGemBonus(){
 		// The bonus is 15% of the score, computed in integer arithmetic and rounded down. For
 		// example, a score of 250 gives 250 * 15 / 100 = 37, and any score below 7 gives 0. It is
 		// granted on both win and loss.
@@ -307,7 +307,7 @@ public class GameOverGUI : MonoBehaviour {
 	/// This hides only the objective rows and ticks. resetUnlockTextImages clears the unlock
 	/// notices.
 	/// </summary>
-	void hideBGImages(){
+	void hideMissionRows(){
 		foreach (Image img in ObjTickObjects){
 			img.gameObject.SetActive(false);
 		}
@@ -615,7 +615,7 @@ public class GameOverGUI : MonoBehaviour {
 	public void OnBallShopClick(){
 		SoundsManager.instance.PlayMenuButtonSound();
 		MissionManager.instance.ResetAllMissionGoalsCount ();
-		hideBGImages ();
+		hideMissionRows ();
 		// Deactivate only disables this GameObject, so the calls after it still run in the same
 		// frame.
 		Deactivate ();
@@ -640,7 +640,7 @@ public class GameOverGUI : MonoBehaviour {
 		SoundsManager.instance.PlayMenuButtonSound();
 		// This clears the round state like the other exits but does not deactivate the screen.
 		MissionManager.instance.ResetAllMissionGoalsCount ();
-		hideBGImages ();
+		hideMissionRows ();
 		resetUnlockTextImages (); 
 		MissionManager.instance.gameCompleted = false;
 	}
@@ -660,7 +660,7 @@ public class GameOverGUI : MonoBehaviour {
 		MissionManager.instance.ResetAllMissionGoalsCount ();
 		MissionManager.instance.gameCompleted = false;
 		Deactivate ();
-		hideBGImages ();
+		hideMissionRows ();
 		resetUnlockTextImages ();
 		// The saved free-play setting is reloaded first, so the freePlay check below uses the
 		// current value.
@@ -678,7 +678,7 @@ public class GameOverGUI : MonoBehaviour {
 
 	public void OnRetryButtonClick(){
 		SoundsManager.instance.PlayMenuButtonSound();
-		hideBGImages ();
+		hideMissionRows ();
 		resetUnlockTextImages ();
 		Deactivate ();
 		MissionManager.instance.gameCompleted = false;
@@ -713,7 +713,7 @@ public class GameOverGUI : MonoBehaviour {
     public void OnMainMenuButtonClick()
     {
 		SoundsManager.instance.PlayMenuButtonSound();
-		hideBGImages ();
+		hideMissionRows ();
 		Deactivate ();
 		resetUnlockTextImages ();
 		MissionManager.instance.ResetAllMissionGoalsCount ();

@@ -98,7 +98,7 @@ public class InGameGUI : MonoBehaviour {
 
 	/// <summary>
 	/// Moves HUD elements down only at a 1125x2436 screen; every other resolution keeps the scene
-	/// layout. Not called from the code shown.
+	/// layout. Nothing calls it.
 	/// </summary>
 	void SetupIPhoneX(){
 		if (Screen.width == 1125 && Screen.height == 2436) {

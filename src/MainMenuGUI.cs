@@ -83,7 +83,7 @@ public class MainMenuGUI : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Shifts menu elements only at a 1125x2436 screen. Not called from the code shown.
+	/// Shifts menu elements only at a 1125x2436 screen. Nothing calls it.
 	/// </summary>
 	void SetupIPhoneX(){
 		if (Screen.width == 1125 && Screen.height == 2436) {
@@ -111,9 +111,9 @@ public class MainMenuGUI : MonoBehaviour {
 			levelbgTemp.y = -64;
 			levelbg.rectTransform.anchoredPosition = levelbgTemp;
 
-			Vector2 level1Temp = currentLevel.rectTransform.anchoredPosition;
-			level1Temp.y = -68;
-			currentLevel.rectTransform.anchoredPosition = level1Temp;
+			Vector2 currentLevelTemp = currentLevel.rectTransform.anchoredPosition;
+			currentLevelTemp.y = -68;
+			currentLevel.rectTransform.anchoredPosition = currentLevelTemp;
 
 			Vector2 ShareBtnTemp = ShareBtn.GetComponent<RectTransform>().anchoredPosition;
 			ShareBtnTemp.y = -26;

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using UnityEngine.Advertisements;
 using Xunit;
 
-/// <summary>One test for each job a player can do, as JOBS.md lists them.</summary>
+/// <summary>One test for each job a player can do.</summary>
 public class JobTests : GameTest
 {
 	[Fact]

@@ -121,10 +121,10 @@ public class BuyPowerUps : MonoBehaviour
 				}
 
 
-				// GetShieldIndex reads PlayerPrefs, so a saved index outside 0 to 4 will throw
-				// here.
 				// The dots go first: they set the fully upgraded flag read below.
 				SetupShieldUpgradeImages ();
+				// GetShieldIndex reads PlayerPrefs, so a saved index outside 0 to 4 will throw
+				// here.
 				if (MissionManager.instance.playerLevel >= shieldUpgradesUnlocksAtLevel [GetShieldIndex ()]) {
 						MissionManager.instance.shieldUnlocked = true;
 						shield.GetComponentInChildren<Text> ().color = new Color (109 / 255f, 212 / 255f, 78 / 255f, 1);
